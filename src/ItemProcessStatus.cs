@@ -1,7 +1,5 @@
-using Assets.Scripts.Models.Common;
 using Assets.Scripts.Models.Factories;
 using Assets.Scripts.Models.Items;
-using Assets.Scripts.Models.Items.Raw;
 using Assets.Scripts.Models.SaveModels;
 
 namespace Assets.Scripts.Models.Interactive

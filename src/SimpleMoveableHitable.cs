@@ -35,12 +35,12 @@ namespace Assets.Scripts.Models.Interactive
 
         /// <summary>
         /// Damage is item damage times the coefficient, e.g. 10 * 1.5 takes 15 hp. Removal happens
-        /// only once hp drops below zero, so landing exactly on zero keeps the object.
+        /// once hp drops to zero or below.
         /// </summary>
         public void Hit(ItemBase item, float damageCoeff)
         {
             _hp -= item.DamagePoints * damageCoeff;
-            if (_hp < 0)
+            if (_hp <= 0)
             {
                 SelfDestroy();
             }

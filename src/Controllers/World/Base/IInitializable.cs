@@ -1,0 +1,9 @@
+using Assets.Scripts.Controllers;
+
+namespace Assets.Scripts.Controllers.World.Base
+{
+    public interface IInitializable
+    {
+        void Init(GameManager gameManager);
+    }
+}

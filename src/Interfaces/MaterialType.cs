@@ -1,0 +1,7 @@
+namespace Assets.Scripts.Models.Interactive.Interfaces
+{
+    public enum MaterialType
+    {
+        Meat
+    }
+}

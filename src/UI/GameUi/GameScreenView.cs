@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Assets.Scripts.UI.GameUi
+{
+    public class GameScreenView : MonoBehaviour
+    {
+        public CraftPanel CraftPanel;
+    }
+}
