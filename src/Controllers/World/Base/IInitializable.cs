@@ -1,5 +1,3 @@
-using Assets.Scripts.Controllers;
-
 namespace Assets.Scripts.Controllers.World.Base
 {
     public interface IInitializable
